@@ -1,0 +1,190 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace FENBEZO.Tests
+{
+    /// <summary>
+    /// The guide's jobs, through the window that Program.Main starts, with the stub registry and a
+    /// copy of the stub install.
+    /// </summary>
+    public class GuideTests
+    {
+        [Fact]
+        public void StartLoadsTypeNamesAndInstalledVersions()
+        {
+            using (GuideWindow window = new GuideWindow())
+            {
+                Assert.Null(window.StartMessage);
+                Assert.True(window.Form.Visible);
+                Assert.Equal("Web Sample", window.Get<RadioButton>("rbCSharp").Text);
+                Assert.Equal("Desktop Sample", window.Get<RadioButton>("rbVB").Text);
+                Assert.Equal(new[] { true, true }, Enabled(window.Get<ContextMenuStrip>("contextMenuStripNet")));
+                Assert.Equal(new[] { false, false, true, false, true }, Enabled(window.Get<ContextMenuStrip>("contextMenuStripVs")));
+            }
+        }
+
+        [Fact]
+        public void BrowseDesktopSamplesByCategory()
+        {
+            using (GuideWindow window = new GuideWindow())
+            {
+                TreeView tree = window.ShowSamples("rbVB");
+
+                Assert.Equal(new[] { "Getting Started", "Advanced" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Equal(new[] { "Documents Process Demo", "Webcam Demo" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Equal(new[] { "Mobile Camera", "Decode With Options" }, tree.Nodes[1].Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Same(tree.Nodes[0].Nodes[0], tree.SelectedNode);
+                Assert.Equal("Reads the barcodes on every page of a scanned document.", window.Get<TextBox>("tbNotes").Text);
+                Assert.NotNull(window.Get<PictureBox>("pbxDemoSnapping").Image);
+                Assert.True(window.Get<Label>("openfolder").Enabled && window.Get<Label>("runexe").Enabled && window.Get<Label>("openvs").Enabled);
+
+                tree.SelectedNode = tree.Nodes[1].Nodes[0];
+                Assert.Equal("Reads the barcodes in pictures taken with a phone camera.", window.Get<TextBox>("tbNotes").Text);
+                Assert.False(window.Get<Label>("runexe").Enabled);
+                Assert.True(window.Get<Label>("openfolder").Enabled && window.Get<Label>("openvs").Enabled);
+            }
+        }
+
+        [Fact]
+        public void RunOffersTheInstalledFrameworksAndStartsTheChosenBuild()
+        {
+            using (GuideWindow window = new GuideWindow())
+            {
+                window.ShowSamples("rbVB");
+                ContextMenuStrip frameworks = window.Get<ContextMenuStrip>("contextMenuStripNet");
+
+                window.Click(window.Get<Label>("runexe"));
+                Assert.True(frameworks.Visible);
+                frameworks.Items[1].PerformClick();
+
+                Assert.Contains("Documents Process Demo (NET4.0) started", window.DemoRuns());
+            }
+        }
+
+        [Fact]
+        public void RunWithoutFrameworksStartsFromBin()
+        {
+            using (GuideWindow window = new GuideWindow())
+            {
+                TreeView tree = window.ShowSamples("rbVB");
+                tree.SelectedNode = tree.Nodes[0].Nodes[1];
+
+                window.Click(window.Get<Label>("runexe"));
+
+                Assert.Contains("Webcam Demo started", window.DemoRuns());
+            }
+        }
+
+        [Fact]
+        public void RunReportsAFrameworkBuildThatIsMissing()
+        {
+            using (GuideWindow window = new GuideWindow())
+            {
+                window.ShowSamples("rbVB");
+                ToolStripItem netTwo = window.Get<ContextMenuStrip>("contextMenuStripNet").Items[0];
+
+                Assert.Equal(ErrorMessage.PROJECT_NOT_FOUND, window.MessageOf(netTwo.PerformClick));
+            }
+        }
+
+        [Fact]
+        public void OpenFolderReportsAMissingSampleFolder()
+        {
+            using (GuideWindow window = new GuideWindow())
+            {
+                window.ShowSamples("rbVB");
+
+                Assert.Equal(ErrorMessage.SAMPLE_DIRECTORY_NOT_FOUND, window.MessageOf(() => window.Click(window.Get<Label>("openfolder"))));
+            }
+        }
+
+        [Fact]
+        public void OpenInVisualStudioOffersTheInstalledVersionsAndReportsAMissingLauncher()
+        {
+            using (GuideWindow window = new GuideWindow())
+            {
+                window.ShowSamples("rbVB");
+                ContextMenuStrip versions = window.Get<ContextMenuStrip>("contextMenuStripVs");
+
+                window.Click(window.Get<Label>("openvs"));
+                Assert.True(versions.Visible);
+
+                Assert.Equal(ErrorMessage.FAIL_OPEN_VS, window.MessageOf(versions.Items[4].PerformClick));
+            }
+        }
+
+        [Fact]
+        public void EachActionAsksForASampleWhenNoneIsSelected()
+        {
+            using (GuideWindow window = new GuideWindow())
+            {
+                TreeView tree = window.ShowSamples("rbVB");
+                tree.SelectedNode = tree.Nodes[0];
+
+                foreach (string action in new[] { "runexe", "openfolder", "download" })
+                {
+                    Assert.Equal(ErrorMessage.NO_PROJECT_SELECT, window.MessageOf(() => window.Click(window.Get<Label>(action))));
+                }
+            }
+        }
+
+        [Fact]
+        public void DownloadHandsTheWebSampleFolderToTheShell()
+        {
+            using (GuideWindow window = new GuideWindow())
+            {
+                window.ShowSamples("rbCSharp");
+                // Mono's shell opens no folder, so an executable stands at the folder's path.
+                string folder = Path.Combine(window.InstallPath, "Samples", "Web", "HelloWorld");
+                Directory.CreateDirectory(Path.GetDirectoryName(folder));
+                File.WriteAllText(folder, "#!/bin/sh\necho \"$0\" >> demo-runs.log\n");
+                Process.Start("chmod", "+x \"" + folder + "\"").WaitForExit();
+
+                window.Click(window.Get<Label>("download"));
+
+                Assert.Contains(folder, window.DemoRuns());
+            }
+        }
+
+        [Fact]
+        public void DownloadShowsTheShellsFailure()
+        {
+            using (GuideWindow window = new GuideWindow())
+            {
+                window.ShowSamples("rbCSharp");
+                string failure = Assert.ThrowsAny<Exception>(() => Process.Start(@"Samples\Web\HelloWorld")).Message;
+
+                Assert.Equal(failure, window.MessageOf(() => window.Click(window.Get<Label>("download"))));
+            }
+        }
+
+        [Fact]
+        public void UpAndDownMoveBetweenSamplesOnly()
+        {
+            using (GuideWindow window = new GuideWindow())
+            {
+                TreeView tree = window.ShowSamples("rbVB");
+                TreeNode first = tree.Nodes[0].Nodes[0];
+
+                window.PressKey(tree, Keys.Up);
+                Assert.Same(first, tree.SelectedNode);
+                window.PressKey(tree, Keys.Down);
+                window.PressKey(tree, Keys.Down);
+                Assert.Same(tree.Nodes[1].Nodes[0], tree.SelectedNode);
+                window.PressKey(tree, Keys.Up);
+                Assert.Same(tree.Nodes[0].Nodes[1], tree.SelectedNode);
+            }
+        }
+
+        private static bool[] Enabled(ContextMenuStrip menu)
+        {
+            return menu.Items.Cast<ToolStripItem>().Select(item => item.Enabled).ToArray();
+        }
+    }
+}
