@@ -42,7 +42,10 @@ namespace FENBEZO
                 // With no resolver, any external DTD or entity named in the file is not fetched
                 // while loading.
                 xmlFile.XmlResolver = null;
-                xmlFile.Load(stream);
+                using (stream)
+                {
+                    xmlFile.Load(stream);
+                }
                 InitParameters();
             }
             catch

@@ -1,7 +1,9 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -179,6 +181,34 @@ namespace FENBEZO.Tests
                 Assert.Same(tree.Nodes[1].Nodes[0], tree.SelectedNode);
                 window.PressKey(tree, Keys.Up);
                 Assert.Same(tree.Nodes[0].Nodes[1], tree.SelectedNode);
+
+                tree.SelectedNode = null;
+                window.PressKey(tree, Keys.Up);
+                window.PressKey(tree, Keys.Down);
+                Assert.Null(tree.SelectedNode);
+            }
+        }
+
+        [Fact]
+        public void TreeDrawsANodeWithoutItsOwnFontAndColourInTheTreesOwn()
+        {
+            using (GuideWindow window = new GuideWindow())
+            {
+                TreeView tree = window.ShowSamples("rbVB");
+                TreeNode node = tree.Nodes[1].Nodes.Add("Plain Node");
+                // Windows gives an unset node font null and an unset colour Empty; Mono does so once
+                // any of the node's own colours is set.
+                node.ForeColor = Color.Empty;
+
+                using (Bitmap row = new Bitmap(tree.Width, tree.ItemHeight))
+                using (Graphics graphics = Graphics.FromImage(row))
+                {
+                    graphics.Clear(Color.White);
+                    DrawTreeNodeEventArgs draw = new DrawTreeNodeEventArgs(graphics, node, new Rectangle(0, 0, tree.Width, tree.ItemHeight), TreeNodeStates.Default);
+                    tree.GetType().GetMethod("OnDrawNode", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tree, new object[] { draw });
+
+                    Assert.Contains(Enumerable.Range(0, row.Width * row.Height), i => row.GetPixel(i % row.Width, i / row.Width).R < 128);
+                }
             }
         }
 

@@ -110,14 +110,16 @@ namespace FENBEZO.CustomControls
             else
             {
                 backgroudBrush = new SolidBrush(node.BackColor);
-                foreBrush = new SolidBrush(node.ForeColor);
+                // A node without its own fore colour is drawn in the tree's.
+                foreBrush = new SolidBrush(node.ForeColor.IsEmpty ? this.ForeColor : node.ForeColor);
 
                 e.Graphics.FillRectangle(backgroudBrush, new Rectangle(r.X, r.Y, r.Width, this.ItemHeight));
             }
 
             // Centers the text vertically, then adds the padding. With ItemHeight 24 and font
-            // height 15, the offset is 4 plus p.Top.
-            e.Graphics.DrawString(node.Text, node.NodeFont, foreBrush, new Point(r.X + p.Left, r.Y + (r.Height - node.NodeFont.Height) / 2 + p.Top));
+            // height 15, the offset is 4 plus p.Top. A node without its own font uses the tree's.
+            Font font = node.NodeFont ?? this.Font;
+            e.Graphics.DrawString(node.Text, font, foreBrush, new Point(r.X + p.Left, r.Y + (r.Height - font.Height) / 2 + p.Top));
 
 
             if (node.Level == 0)
@@ -141,8 +143,8 @@ namespace FENBEZO.CustomControls
             {
                 TreeNode node;
                 // Up and Down stop only on level-1 nodes. The key is consumed even when no such
-                // node is found, so the selection then stays put.
-                for (node = this.SelectedNode.PrevVisibleNode; node != null; node = node.PrevVisibleNode)
+                // node is found or no node is selected, so the selection then stays put.
+                for (node = this.SelectedNode == null ? null : this.SelectedNode.PrevVisibleNode; node != null; node = node.PrevVisibleNode)
                 {
                     if (node.Level == 1)
                     {
@@ -155,7 +157,7 @@ namespace FENBEZO.CustomControls
             else if (keyCode == Keys.Down)
             {
                 TreeNode node;
-                for (node = this.SelectedNode.NextVisibleNode; node != null; node = node.NextVisibleNode)
+                for (node = this.SelectedNode == null ? null : this.SelectedNode.NextVisibleNode; node != null; node = node.NextVisibleNode)
                 {
                     if (node.Level == 1)
                     {
