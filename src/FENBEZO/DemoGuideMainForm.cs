@@ -44,7 +44,7 @@ namespace FENBEZO
             }
             catch (Exception)
             {
-                MessageBox.Show("Data or UI initialization exception!");
+                MessageBox.Show(ErrorMessage.INITIALIZE_EXCEPTION);
                 Application.Exit();
             }
         }
@@ -344,7 +344,7 @@ namespace FENBEZO
                 VSLauncher = @"C:\Program Files\Common Files\Microsoft Shared\MSEnv\VSLauncher.exe";
                 if (!File.Exists(VSLauncher))
                 {
-                    MessageBox.Show("Fail to open the project in Visual Studio.\n\nIf you already have Visual Studio installed, please run Visual Studio and open the project manually.", "Dynamsoft Barcode Reader SDK", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(ErrorMessage.FAIL_OPEN_VS, "Dynamsoft Barcode Reader SDK", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
             }
@@ -365,7 +365,7 @@ namespace FENBEZO
             int iProjectIndex = SelectedProjectIndex();
             if (iProjectIndex == -1)
             {
-                MessageBox.Show("No demo is selected! Please select a demo.", "Dynamsoft Barcode Reader SDK", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(ErrorMessage.NO_PROJECT_SELECT, "Dynamsoft Barcode Reader SDK", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
             string strFile = parameter.Projects[iProjectIndex].File;
@@ -380,7 +380,7 @@ namespace FENBEZO
             string args = rootPath + sampleRoot + @"\Desktop\" + parameter.Languages[LanguageIndex(iProjectIndex)][2] + @"\" + parameter.Projects[iProjectIndex].Folder + @"\" + strFile;
             if (!File.Exists(args))
             {
-                MessageBox.Show("The specified sample was not detected! Please reinstall Dynamsoft Barcode Reader.", "Dynamsoft Barcode Reader SDK", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(ErrorMessage.PROJECT_NOT_FOUND, "Dynamsoft Barcode Reader SDK", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
 
@@ -541,7 +541,7 @@ namespace FENBEZO
             int selectedIndex = SelectedProjectIndex();
             if (selectedIndex == -1) 
             {
-                MessageBox.Show("No demo is selected! Please select a demo.", "Dynamsoft Barcode Reader SDK", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(ErrorMessage.NO_PROJECT_SELECT, "Dynamsoft Barcode Reader SDK", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
 
@@ -606,7 +606,7 @@ namespace FENBEZO
             int selectedIndex = SelectedProjectIndex();
             if (selectedIndex == -1) 
             {
-                MessageBox.Show("No demo is selected! Please select a demo.", "Dynamsoft Barcode Reader SDK", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(ErrorMessage.NO_PROJECT_SELECT, "Dynamsoft Barcode Reader SDK", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
 
@@ -615,7 +615,7 @@ namespace FENBEZO
 
             if (!Directory.Exists(path))
             {
-                MessageBox.Show("Sample project does not exist! Please reinstall Dynamsoft Barcode Reader.", "Dynamsoft Barcode Reader SDK", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(ErrorMessage.SAMPLE_DIRECTORY_NOT_FOUND, "Dynamsoft Barcode Reader SDK", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
 
@@ -627,7 +627,7 @@ namespace FENBEZO
             int selectedIndex = SelectedProjectIndex();
             if (selectedIndex == -1)
             {
-                MessageBox.Show("No demo is selected! Please select a demo.", "Dynamsoft Barcode Reader SDK", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(ErrorMessage.NO_PROJECT_SELECT, "Dynamsoft Barcode Reader SDK", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
 
@@ -679,7 +679,7 @@ namespace FENBEZO
                 return;
             }
 
-            MessageBox.Show("Fail to run the demo project.\n\nIf .Net Framework 2.0 or above is already installed, please navigate to the demo in windows explorer and run it manually.", "Dynamsoft Barcode Reader SDK", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(ErrorMessage.NO_FRAMEWORK_FOUND, "Dynamsoft Barcode Reader SDK", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         private void frameworkVersionToolStripMenuItem_Click(object sender, EventArgs e)
@@ -694,7 +694,7 @@ namespace FENBEZO
             int selectedIndex = SelectedProjectIndex();
             if (selectedIndex == -1)
             {
-                MessageBox.Show("No demo is selected! Please select a demo.", "Dynamsoft Barcode Reader SDK", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(ErrorMessage.NO_PROJECT_SELECT, "Dynamsoft Barcode Reader SDK", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
 
@@ -717,7 +717,7 @@ namespace FENBEZO
 
             if (!File.Exists(path))
             {
-                MessageBox.Show("The specified sample was not detected! Please reinstall Dynamsoft Barcode Reader.", "Dynamsoft Barcode Reader SDK", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(ErrorMessage.PROJECT_NOT_FOUND, "Dynamsoft Barcode Reader SDK", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
 
@@ -753,7 +753,7 @@ namespace FENBEZO
                 return;
             }
 
-            MessageBox.Show("No Visual Studio installation detected! Before running the project, please install Visual Studio.", "Dynamsoft Barcode Reader SDK", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(ErrorMessage.NO_VS_DETECTED, "Dynamsoft Barcode Reader SDK", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
         }
 
@@ -762,7 +762,7 @@ namespace FENBEZO
             int Index = SelectedProjectIndex();
             if (Index == -1)
             {
-                MessageBox.Show("No demo is selected! Please select a demo.", "Dynamsoft Barcode Reader SDK", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(ErrorMessage.NO_PROJECT_SELECT, "Dynamsoft Barcode Reader SDK", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
 

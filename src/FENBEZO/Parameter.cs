@@ -53,7 +53,7 @@ namespace FENBEZO
                 // Any failure ends here, including a bad id or missing element in InitParameters.
                 // Fields not yet filled stay null, so readers of these properties must expect
                 // null.
-                MessageBox.Show("Failed to read configuration file!", "Dynamsoft Barcode Reader SDK", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(ErrorMessage.READING_CONFIGURATION_FILE_EXCEPTION, "Dynamsoft Barcode Reader SDK", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 
