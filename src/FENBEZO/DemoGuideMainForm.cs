@@ -137,19 +137,19 @@ namespace FENBEZO
             int num = parameter.Type.Length;
             // Both buttons start disabled and are enabled only if the Type list has an entry with
             // code "0" or "1". That entry's text replaces the button label.
-            this.rbCSharp.Enabled = false;
-            this.rbVB.Enabled = false;
+            this.rbWebSample.Enabled = false;
+            this.rbDesktopSample.Enabled = false;
             for (int i = 0; i < num; i++)
             {
                 if (parameter.Type[i][0] == "0")
                 {
-                    this.rbCSharp.Enabled = true;
-                    this.rbCSharp.Text = parameter.Type[i][1];
+                    this.rbWebSample.Enabled = true;
+                    this.rbWebSample.Text = parameter.Type[i][1];
                 }
                 else if (parameter.Type[i][0] == "1")
                 {
-                    this.rbVB.Enabled = true;
-                    this.rbVB.Text = parameter.Type[i][1];
+                    this.rbDesktopSample.Enabled = true;
+                    this.rbDesktopSample.Text = parameter.Type[i][1];
                 }
             }
 
@@ -203,18 +203,18 @@ namespace FENBEZO
             this.lbCol.Location = new System.Drawing.Point(350, 0);
             this.lbCol.Size = new System.Drawing.Size(1, 565);
 
-            this.lbLanguage.Visible = false;
+            this.lbSampleType.Visible = false;
 
-            this.rbCSharp.Location = new System.Drawing.Point(40, 19);
-            this.rbCSharp.Size = new System.Drawing.Size(120, 20);
-            this.rbCSharp.Font = new System.Drawing.Font("Arial", 12F, FontStyle.Bold, GraphicsUnit.Pixel, ((byte)(0)));
-            this.rbCSharp.ForeColor = Color.Black;
-            rbCSharp.Tag = "0";
-            this.rbVB.Location = new System.Drawing.Point(180, 19);
-            this.rbVB.Size = new System.Drawing.Size(120, 20);
-            this.rbVB.Font = new System.Drawing.Font("Arial", 12F, FontStyle.Bold, GraphicsUnit.Pixel, ((byte)(0)));
-            this.rbVB.ForeColor = Color.Black;
-            rbVB.Tag = "1";
+            this.rbWebSample.Location = new System.Drawing.Point(40, 19);
+            this.rbWebSample.Size = new System.Drawing.Size(120, 20);
+            this.rbWebSample.Font = new System.Drawing.Font("Arial", 12F, FontStyle.Bold, GraphicsUnit.Pixel, ((byte)(0)));
+            this.rbWebSample.ForeColor = Color.Black;
+            rbWebSample.Tag = "0";
+            this.rbDesktopSample.Location = new System.Drawing.Point(180, 19);
+            this.rbDesktopSample.Size = new System.Drawing.Size(120, 20);
+            this.rbDesktopSample.Font = new System.Drawing.Font("Arial", 12F, FontStyle.Bold, GraphicsUnit.Pixel, ((byte)(0)));
+            this.rbDesktopSample.ForeColor = Color.Black;
+            rbDesktopSample.Tag = "1";
 
             runexe.Location = new System.Drawing.Point(634, 17);
             runexe.Size = new System.Drawing.Size(107, 28);
@@ -267,19 +267,19 @@ namespace FENBEZO
             lbSeperator.Size = new Size(this.panelContent.Width-space, 1);
             lbSeperator.BackColor = Color.FromArgb(255, 204, 204, 204);
 
-            rtbHowToUse.Dock = DockStyle.Fill;
-            rtbHowToUse.ScriptErrorsSuppressed = true;
+            wbHowToUse.Dock = DockStyle.Fill;
+            wbHowToUse.ScriptErrorsSuppressed = true;
 
-            rtbAbout.Dock = DockStyle.Fill;
-            rtbAbout.ScrollBarsEnabled = false;
+            wbAbout.Dock = DockStyle.Fill;
+            wbAbout.ScrollBarsEnabled = false;
 
-            // Setting Checked raises rbLanguage_CheckedChanged, which builds the sample tree. That
-            // handler compares each project against the button's Tag, so the Tags above must be
-            // set before this point.
-            if (rbCSharp.Enabled) {
-                this.rbCSharp.Checked = true;
-            }else if (rbVB.Enabled) {
-                this.rbVB.Checked = true;
+            // Setting Checked raises rbSampleType_CheckedChanged, which builds the sample tree.
+            // That handler compares each project against the button's Tag, so the Tags above must
+            // be set before this point.
+            if (rbWebSample.Enabled) {
+                this.rbWebSample.Checked = true;
+            }else if (rbDesktopSample.Enabled) {
+                this.rbDesktopSample.Checked = true;
             } else {
                 openvs.Enabled = false;
                 openfolder.Enabled = false;
@@ -309,8 +309,8 @@ namespace FENBEZO
 
             string fileHead;
             fileHead = @"file:///" + rootPath + strResPath;
-            rtbHowToUse.Url = new System.Uri(fileHead + @"Home.html");
-            rtbAbout.Url = new System.Uri(fileHead + @"About.html");
+            wbHowToUse.Url = new System.Uri(fileHead + @"Home.html");
+            wbAbout.Url = new System.Uri(fileHead + @"About.html");
 
             // The resize handler is called once here so that the layout depends on the current
             // client size and not on the fixed positions above.
@@ -323,7 +323,7 @@ namespace FENBEZO
             // Level 0 nodes are categories and are ignored. Only level 1 nodes are projects.
             if (node.Level == 1)
             {
-                this.lbxProjects_SelectedIndexChanged(null, e);
+                this.tvSamples_SelectedProjectChanged(null, e);
             }
         }
   
@@ -404,16 +404,16 @@ namespace FENBEZO
             return -1;
         }
 
-        private void rbLanguage_CheckedChanged(object sender, EventArgs e)
+        private void rbSampleType_CheckedChanged(object sender, EventArgs e)
         {
-            if (this.rbCSharp.Checked)
+            if (this.rbWebSample.Checked)
             {
                 openvs.Visible = false;
                 openfolder.Visible = false;
                 runexe.Visible = false;
                 download.Visible = true;
             }
-            else if (this.rbVB.Checked)
+            else if (this.rbDesktopSample.Checked)
             {
                 openvs.Visible = true;
                 openfolder.Visible = true;
@@ -536,7 +536,7 @@ namespace FENBEZO
 
         #region btn event
 
-        private void lbxProjects_SelectedIndexChanged(object sender, EventArgs e)
+        private void tvSamples_SelectedProjectChanged(object sender, EventArgs e)
         {
             int selectedIndex = SelectedProjectIndex();
             if (selectedIndex == -1) 
@@ -973,7 +973,7 @@ namespace FENBEZO
         /// <summary>
         /// A double-click acts the same as pressing the run button.
         /// </summary>
-        private void lbxProjects_MouseDoubleClick(object sender, MouseEventArgs e)
+        private void tvSamples_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             runexe_Click(sender, null);
         }
@@ -1019,7 +1019,7 @@ namespace FENBEZO
             this.tabPageDemoGuide.Refresh();
         }
 
-        private void rtbHowToUse_NewWindow(object sender, CancelEventArgs e)
+        private void wbHowToUse_NewWindow(object sender, CancelEventArgs e)
         {
             WebBrowser webBrowser = sender as WebBrowser;
             if (webBrowser == null)
@@ -1068,7 +1068,7 @@ namespace FENBEZO
             this.tabControlEx = new CSharpWin.TabControlEx();
             this.tabPageHowToUse = new System.Windows.Forms.TabPage();
             this.panel3 = new System.Windows.Forms.Panel();
-            this.rtbHowToUse = new System.Windows.Forms.WebBrowser();
+            this.wbHowToUse = new System.Windows.Forms.WebBrowser();
             this.panel2 = new System.Windows.Forms.Panel();
             this.lbCategoryForHTU = new System.Windows.Forms.Label();
             this.rbDotNetForHTU = new System.Windows.Forms.RadioButton();
@@ -1083,9 +1083,9 @@ namespace FENBEZO
             this.lbSeperator = new System.Windows.Forms.Label();
             this.pbxDemoSnapping = new System.Windows.Forms.PictureBox();
             this.tbNotes = new System.Windows.Forms.TextBox();
-            this.rbCSharp = new System.Windows.Forms.RadioButton();
-            this.rbVB = new System.Windows.Forms.RadioButton();
-            this.lbLanguage = new System.Windows.Forms.Label();
+            this.rbWebSample = new System.Windows.Forms.RadioButton();
+            this.rbDesktopSample = new System.Windows.Forms.RadioButton();
+            this.lbSampleType = new System.Windows.Forms.Label();
             this.lbRow = new System.Windows.Forms.Label();
             this.lbCol = new System.Windows.Forms.Label();
             this.runexe = new System.Windows.Forms.Label();
@@ -1093,7 +1093,7 @@ namespace FENBEZO
             this.openvs = new System.Windows.Forms.Label();
             this.download = new System.Windows.Forms.Label();
             this.tabPageAbout = new System.Windows.Forms.TabPage();
-            this.rtbAbout = new System.Windows.Forms.WebBrowser();
+            this.wbAbout = new System.Windows.Forms.WebBrowser();
             this.panel0.SuspendLayout();
             this.panelBanner.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pbxBanner2)).BeginInit();
@@ -1208,21 +1208,21 @@ namespace FENBEZO
             // 
             // panel3
             // 
-            this.panel3.Controls.Add(this.rtbHowToUse);
+            this.panel3.Controls.Add(this.wbHowToUse);
             this.panel3.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel3.Location = new System.Drawing.Point(0, 43);
             this.panel3.Name = "panel3";
             this.panel3.Size = new System.Drawing.Size(861, 599);
             this.panel3.TabIndex = 6;
             // 
-            // rtbHowToUse
+            // wbHowToUse
             // 
-            this.rtbHowToUse.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.rtbHowToUse.Location = new System.Drawing.Point(0, 0);
-            this.rtbHowToUse.Name = "rtbHowToUse";
-            this.rtbHowToUse.Size = new System.Drawing.Size(861, 599);
-            this.rtbHowToUse.TabIndex = 0;
-            this.rtbHowToUse.NewWindow += new System.ComponentModel.CancelEventHandler(this.rtbHowToUse_NewWindow);
+            this.wbHowToUse.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.wbHowToUse.Location = new System.Drawing.Point(0, 0);
+            this.wbHowToUse.Name = "wbHowToUse";
+            this.wbHowToUse.Size = new System.Drawing.Size(861, 599);
+            this.wbHowToUse.TabIndex = 0;
+            this.wbHowToUse.NewWindow += new System.ComponentModel.CancelEventHandler(this.wbHowToUse_NewWindow);
             // 
             // panel2
             // 
@@ -1286,9 +1286,9 @@ namespace FENBEZO
             this.tabPageDemoGuide.BackColor = System.Drawing.Color.White;
             this.tabPageDemoGuide.Controls.Add(this.panel1);
             this.tabPageDemoGuide.Controls.Add(this.panelContent);
-            this.tabPageDemoGuide.Controls.Add(this.rbCSharp);
-            this.tabPageDemoGuide.Controls.Add(this.rbVB);
-            this.tabPageDemoGuide.Controls.Add(this.lbLanguage);
+            this.tabPageDemoGuide.Controls.Add(this.rbWebSample);
+            this.tabPageDemoGuide.Controls.Add(this.rbDesktopSample);
+            this.tabPageDemoGuide.Controls.Add(this.lbSampleType);
             this.tabPageDemoGuide.Controls.Add(this.lbRow);
             this.tabPageDemoGuide.Controls.Add(this.lbCol);
             this.tabPageDemoGuide.Controls.Add(this.runexe);
@@ -1372,33 +1372,33 @@ namespace FENBEZO
             this.tbNotes.TabIndex = 6;
             this.tbNotes.TabStop = false;
             // 
-            // rbCSharp
+            // rbWebSample
             // 
-            this.rbCSharp.Location = new System.Drawing.Point(0, 0);
-            this.rbCSharp.Name = "rbCSharp";
-            this.rbCSharp.Size = new System.Drawing.Size(104, 24);
-            this.rbCSharp.TabIndex = 3;
-            this.rbCSharp.Text = "Web Sample";
-            this.rbCSharp.CheckedChanged += new System.EventHandler(this.rbLanguage_CheckedChanged);
+            this.rbWebSample.Location = new System.Drawing.Point(0, 0);
+            this.rbWebSample.Name = "rbWebSample";
+            this.rbWebSample.Size = new System.Drawing.Size(104, 24);
+            this.rbWebSample.TabIndex = 3;
+            this.rbWebSample.Text = "Web Sample";
+            this.rbWebSample.CheckedChanged += new System.EventHandler(this.rbSampleType_CheckedChanged);
             // 
-            // rbVB
+            // rbDesktopSample
             // 
-            this.rbVB.Location = new System.Drawing.Point(0, 0);
-            this.rbVB.Name = "rbVB";
-            this.rbVB.Size = new System.Drawing.Size(104, 24);
-            this.rbVB.TabIndex = 3;
-            this.rbVB.Text = "Desktop Sample";
-            this.rbVB.CheckedChanged += new System.EventHandler(this.rbLanguage_CheckedChanged);
+            this.rbDesktopSample.Location = new System.Drawing.Point(0, 0);
+            this.rbDesktopSample.Name = "rbDesktopSample";
+            this.rbDesktopSample.Size = new System.Drawing.Size(104, 24);
+            this.rbDesktopSample.TabIndex = 3;
+            this.rbDesktopSample.Text = "Desktop Sample";
+            this.rbDesktopSample.CheckedChanged += new System.EventHandler(this.rbSampleType_CheckedChanged);
             // 
-            // lbLanguage
+            // lbSampleType
             // 
-            this.lbLanguage.AutoSize = true;
-            this.lbLanguage.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lbLanguage.Location = new System.Drawing.Point(-3, -3);
-            this.lbLanguage.Name = "lbLanguage";
-            this.lbLanguage.Size = new System.Drawing.Size(71, 17);
-            this.lbLanguage.TabIndex = 2;
-            this.lbLanguage.Text = "Category :";
+            this.lbSampleType.AutoSize = true;
+            this.lbSampleType.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lbSampleType.Location = new System.Drawing.Point(-3, -3);
+            this.lbSampleType.Name = "lbSampleType";
+            this.lbSampleType.Size = new System.Drawing.Size(71, 17);
+            this.lbSampleType.TabIndex = 2;
+            this.lbSampleType.Text = "Category :";
             // 
             // lbRow
             // 
@@ -1491,7 +1491,7 @@ namespace FENBEZO
             // tabPageAbout
             // 
             this.tabPageAbout.BackColor = System.Drawing.Color.White;
-            this.tabPageAbout.Controls.Add(this.rtbAbout);
+            this.tabPageAbout.Controls.Add(this.wbAbout);
             this.tabPageAbout.ForeColor = System.Drawing.Color.White;
             this.tabPageAbout.Location = new System.Drawing.Point(4, 35);
             this.tabPageAbout.Margin = new System.Windows.Forms.Padding(0);
@@ -1501,13 +1501,13 @@ namespace FENBEZO
             this.tabPageAbout.Text = "About";
             this.tabPageAbout.UseVisualStyleBackColor = true;
             // 
-            // rtbAbout
+            // wbAbout
             // 
-            this.rtbAbout.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.rtbAbout.Location = new System.Drawing.Point(0, 0);
-            this.rtbAbout.Name = "rtbAbout";
-            this.rtbAbout.Size = new System.Drawing.Size(192, 61);
-            this.rtbAbout.TabIndex = 0;
+            this.wbAbout.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.wbAbout.Location = new System.Drawing.Point(0, 0);
+            this.wbAbout.Name = "wbAbout";
+            this.wbAbout.Size = new System.Drawing.Size(192, 61);
+            this.wbAbout.TabIndex = 0;
             // 
             // DemoGuideMainForm
             // 
@@ -1559,17 +1559,17 @@ namespace FENBEZO
         private System.Windows.Forms.Label openfolder;
         private System.Windows.Forms.Label openvs;
         private System.Windows.Forms.Label download;
-        private System.Windows.Forms.RadioButton rbCSharp;
-        private System.Windows.Forms.RadioButton rbVB;
-        private System.Windows.Forms.Label lbLanguage;
+        private System.Windows.Forms.RadioButton rbWebSample;
+        private System.Windows.Forms.RadioButton rbDesktopSample;
+        private System.Windows.Forms.Label lbSampleType;
         private System.Windows.Forms.Label lbRow;
         private System.Windows.Forms.Label lbCol;
         private System.Windows.Forms.TabPage tabPageAbout;
-        private System.Windows.Forms.WebBrowser rtbAbout;
+        private System.Windows.Forms.WebBrowser wbAbout;
         private System.Windows.Forms.Label lbSeperator;
         private System.Windows.Forms.TabPage tabPageHowToUse;
         private System.Windows.Forms.Panel panel3;
-        private System.Windows.Forms.WebBrowser rtbHowToUse;
+        private System.Windows.Forms.WebBrowser wbHowToUse;
         private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.Label lbCategoryForHTU;
         private System.Windows.Forms.RadioButton rbDotNetForHTU;

@@ -24,8 +24,8 @@ namespace FENBEZO.Tests
             {
                 Assert.Null(window.StartMessage);
                 Assert.True(window.Form.Visible);
-                Assert.Equal("Web Sample", window.Get<RadioButton>("rbCSharp").Text);
-                Assert.Equal("Desktop Sample", window.Get<RadioButton>("rbVB").Text);
+                Assert.Equal("Web Sample", window.Get<RadioButton>("rbWebSample").Text);
+                Assert.Equal("Desktop Sample", window.Get<RadioButton>("rbDesktopSample").Text);
                 Assert.Equal(new[] { true, true }, Enabled(window.Get<ContextMenuStrip>("contextMenuStripNet")));
                 Assert.Equal(new[] { false, false, true, false, true }, Enabled(window.Get<ContextMenuStrip>("contextMenuStripVs")));
             }
@@ -36,7 +36,7 @@ namespace FENBEZO.Tests
         {
             using (GuideWindow window = new GuideWindow())
             {
-                TreeView tree = window.ShowSamples("rbVB");
+                TreeView tree = window.ShowSamples("rbDesktopSample");
 
                 Assert.Equal(new[] { "Getting Started", "Advanced" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
                 Assert.Equal(new[] { "Documents Process Demo", "Webcam Demo" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
@@ -58,7 +58,7 @@ namespace FENBEZO.Tests
         {
             using (GuideWindow window = new GuideWindow())
             {
-                window.ShowSamples("rbVB");
+                window.ShowSamples("rbDesktopSample");
                 ContextMenuStrip frameworks = window.Get<ContextMenuStrip>("contextMenuStripNet");
 
                 window.Click(window.Get<Label>("runexe"));
@@ -74,7 +74,7 @@ namespace FENBEZO.Tests
         {
             using (GuideWindow window = new GuideWindow())
             {
-                TreeView tree = window.ShowSamples("rbVB");
+                TreeView tree = window.ShowSamples("rbDesktopSample");
                 tree.SelectedNode = tree.Nodes[0].Nodes[1];
 
                 window.Click(window.Get<Label>("runexe"));
@@ -88,7 +88,7 @@ namespace FENBEZO.Tests
         {
             using (GuideWindow window = new GuideWindow())
             {
-                window.ShowSamples("rbVB");
+                window.ShowSamples("rbDesktopSample");
                 ToolStripItem netTwo = window.Get<ContextMenuStrip>("contextMenuStripNet").Items[0];
 
                 Assert.Equal(ErrorMessage.PROJECT_NOT_FOUND, window.MessageOf(netTwo.PerformClick));
@@ -100,7 +100,7 @@ namespace FENBEZO.Tests
         {
             using (GuideWindow window = new GuideWindow())
             {
-                window.ShowSamples("rbVB");
+                window.ShowSamples("rbDesktopSample");
 
                 Assert.Equal(ErrorMessage.SAMPLE_DIRECTORY_NOT_FOUND, window.MessageOf(() => window.Click(window.Get<Label>("openfolder"))));
             }
@@ -111,7 +111,7 @@ namespace FENBEZO.Tests
         {
             using (GuideWindow window = new GuideWindow())
             {
-                window.ShowSamples("rbVB");
+                window.ShowSamples("rbDesktopSample");
                 ContextMenuStrip versions = window.Get<ContextMenuStrip>("contextMenuStripVs");
 
                 window.Click(window.Get<Label>("openvs"));
@@ -126,7 +126,7 @@ namespace FENBEZO.Tests
         {
             using (GuideWindow window = new GuideWindow())
             {
-                TreeView tree = window.ShowSamples("rbVB");
+                TreeView tree = window.ShowSamples("rbDesktopSample");
                 tree.SelectedNode = tree.Nodes[0];
 
                 foreach (string action in new[] { "runexe", "openfolder", "download" })
@@ -141,7 +141,7 @@ namespace FENBEZO.Tests
         {
             using (GuideWindow window = new GuideWindow())
             {
-                window.ShowSamples("rbCSharp");
+                window.ShowSamples("rbWebSample");
                 // Mono's shell opens no folder, so an executable stands at the folder's path.
                 string folder = Path.Combine(window.InstallPath, "Samples", "Web", "HelloWorld");
                 Directory.CreateDirectory(Path.GetDirectoryName(folder));
@@ -159,7 +159,7 @@ namespace FENBEZO.Tests
         {
             using (GuideWindow window = new GuideWindow())
             {
-                window.ShowSamples("rbCSharp");
+                window.ShowSamples("rbWebSample");
                 string failure = Assert.ThrowsAny<Exception>(() => Process.Start(@"Samples\Web\HelloWorld")).Message;
 
                 Assert.Equal(failure, window.MessageOf(() => window.Click(window.Get<Label>("download"))));
@@ -171,7 +171,7 @@ namespace FENBEZO.Tests
         {
             using (GuideWindow window = new GuideWindow())
             {
-                TreeView tree = window.ShowSamples("rbVB");
+                TreeView tree = window.ShowSamples("rbDesktopSample");
                 TreeNode first = tree.Nodes[0].Nodes[0];
 
                 window.PressKey(tree, Keys.Up);
@@ -194,7 +194,7 @@ namespace FENBEZO.Tests
         {
             using (GuideWindow window = new GuideWindow())
             {
-                TreeView tree = window.ShowSamples("rbVB");
+                TreeView tree = window.ShowSamples("rbDesktopSample");
                 TreeNode node = tree.Nodes[1].Nodes.Add("Plain Node");
                 // Windows gives an unset node font null and an unset colour Empty; Mono does so once
                 // any of the node's own colours is set.
