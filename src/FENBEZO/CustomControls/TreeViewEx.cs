@@ -15,9 +15,9 @@ namespace FENBEZO.CustomControls
         private const int GWL_STYLE = (-16);
         internal enum WinMessage
         {
-            WM_MOUSELBDOWN = 513,
+            WM_LBUTTONDOWN = 513,
             WM_MOUSEMOVE = 512,
-            WM_LBUTTONDBCLICK = 515,
+            WM_LBUTTONDBLCLK = 515,
             WM_KEYDOWN = 256,
         }
         #endregion
@@ -179,7 +179,7 @@ namespace FENBEZO.CustomControls
         {
             switch (m.Msg)
             {
-                case (int)WinMessage.WM_MOUSELBDOWN:
+                case (int)WinMessage.WM_LBUTTONDOWN:
                     {
                         int x = 0, y = 0;
                         // The low word of LParam is the signed client x; shifting left then right
@@ -226,7 +226,7 @@ namespace FENBEZO.CustomControls
                 case (int)WinMessage.WM_MOUSEMOVE:
                     return;
                 // Double clicks are swallowed, so they never toggle a group.
-                case (int)WinMessage.WM_LBUTTONDBCLICK:
+                case (int)WinMessage.WM_LBUTTONDBLCLK:
                     return;
             }
             base.WndProc(ref m);
