@@ -350,12 +350,12 @@ namespace FENBEZO
             }
 
             // If the text matches no entry, the first Visual Studio entry (index 0) is used.
-            int iNdex = 0;
+            int index = 0;
             for (int i = 0; i < parameter.Visualstudios.Length; i++)
             {
                 if (vsStr == parameter.Visualstudios[i][1])
                 {
-                    iNdex = i;
+                    index = i;
                     break;
                 }
             }
@@ -373,7 +373,7 @@ namespace FENBEZO
             // The Visual Studio suffix from slot [2] goes in just before the extension. For
             // example, "Demo.sln" with suffix "X" becomes "DemoX.sln". The file name must contain
             // a dot, or the Substring call throws.
-            strFile = strFile.Substring(0, indexOfPoint) + parameter.Visualstudios[iNdex][2] + strFile.Substring(indexOfPoint);
+            strFile = strFile.Substring(0, indexOfPoint) + parameter.Visualstudios[index][2] + strFile.Substring(indexOfPoint);
 
             // rootPath always ends with a backslash (see GetInstallRoot), so sampleRoot is
             // appended directly with no separator.
@@ -434,7 +434,7 @@ namespace FENBEZO
                     // Type holds that same string.
                     if (parameter.Projects[proCounter].Type.Equals(((RadioButton)sender).Tag))
                     {
-                        int Cat = parameter.Projects[proCounter].Catagorys;
+                        int category = parameter.Projects[proCounter].Catagorys;
 
                         TreeNodeEx pNode = new TreeNodeEx(parameter.Projects[proCounter].ShowName, int.Parse(parameter.Projects[proCounter].Id));
                         pNode.NodeFont = new Font("Arial", 12F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(0)));
@@ -444,17 +444,17 @@ namespace FENBEZO
 
                         // One category node is created per distinct Catagorys value, and later
                         // projects in that category reuse it.
-                        if(!catNodeDict.ContainsKey(Cat)) 
+                        if(!catNodeDict.ContainsKey(category)) 
                         {
-                            cNode = new TreeNodeEx(parameter.Catagory[Cat][1]);
+                            cNode = new TreeNodeEx(parameter.Catagory[category][1]);
                             cNode.NodeFont = new Font("Arial", 12F, FontStyle.Bold, GraphicsUnit.Pixel, ((byte)(0)));
                             cNode.ForeColor = lbSample.ForeColor;
                             cNode.Padding = new Padding(10, 0, 15, 0);
        
-                            catNodeDict.Add(Cat, cNode);
+                            catNodeDict.Add(category, cNode);
                         }
                         else {
-                            cNode = catNodeDict[Cat];
+                            cNode = catNodeDict[category];
                         }
 
                         cNode.Nodes.Add(pNode);
@@ -464,8 +464,7 @@ namespace FENBEZO
                 Dictionary<int, TreeNodeEx>.Enumerator enumrator = catNodeDict.GetEnumerator();
                 while (enumrator.MoveNext())
                 {
-                    var item = enumrator.Current;
-                    if(item.Value != null)
+                    if(enumrator.Current.Value != null)
                         tvSamples.Nodes.Add(enumrator.Current.Value);
                 }
 
@@ -557,7 +556,7 @@ namespace FENBEZO
                 pbxDemoSnapping.Image = (Image)Properties.Resources.ResourceManager.GetObject(imgName.Substring(0, imgName.Length));
             }
 
-            tbNotes.Text = (string)parameter.Projects[selectedIndex].Description;
+            tbNotes.Text = parameter.Projects[selectedIndex].Description;
 
             // Each action button is enabled only when its field is present for this project.
             if (parameter.Projects[selectedIndex].Folder == null)
@@ -699,12 +698,12 @@ namespace FENBEZO
             }
 
             // If the text matches no entry, the first framework entry (index 0) is used.
-            int iNdex = 0;
+            int index = 0;
             for (int i = 0; i < parameter.Frameworks.Length; i++)
             {
                 if (fwStr == parameter.Frameworks[i][1])
                 {
-                    iNdex = i;
+                    index = i;
                     break;
                 }
             }
@@ -713,7 +712,7 @@ namespace FENBEZO
             // Slot [2] of the framework entry names the subfolder under binRoot that holds that
             // build of the demo.
             string path = rootPath + sampleRoot + @"\Desktop\" + binRoot + @"\"
-                + parameter.Frameworks[iNdex][2] + @"\" + parameter.Projects[selectedIndex].ExePath;
+                + parameter.Frameworks[index][2] + @"\" + parameter.Projects[selectedIndex].ExePath;
 
             if (!File.Exists(path))
             {
@@ -759,8 +758,8 @@ namespace FENBEZO
 
         private void download_Click(object sender, EventArgs e)
         {
-            int Index = SelectedProjectIndex();
-            if (Index == -1)
+            int selectedIndex = SelectedProjectIndex();
+            if (selectedIndex == -1)
             {
                 MessageBox.Show(ErrorMessage.NO_PROJECT_SELECT, "Dynamsoft Barcode Reader SDK", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -772,7 +771,7 @@ namespace FENBEZO
                 // Folder is passed to the shell as-is, so for these entries it must be a link or a
                 // path the shell can open. Start failures are shown to the user rather than
                 // thrown.
-                System.Diagnostics.Process.Start(parameter.Projects[Index].Folder);
+                System.Diagnostics.Process.Start(parameter.Projects[selectedIndex].Folder);
             }
             catch (Exception ex)
             {
